@@ -1,13 +1,16 @@
-using Microsoft.Maui.Controls;
-using Microsoft.Maui.Controls.Xaml;
+using TorreTia.Views;
 
+namespace TorreTia;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
-public partial class App : ResourceDictionary
+public partial class App : Application
 {
-	public App()
-	{
-		// Loads both colour keys from the XAML; without it, lookups fail.
-		InitializeComponent();
-	}
+    public App()
+    {
+        // Loads the merged resource dictionaries before the shell needs them.
+        InitializeComponent();
+
+        MainPage = new AvisoPage();
+
+    }
+
 }

@@ -1,6 +1,6 @@
 using TorreTia.Controls;
 using TorreTia.Models;
-using TorreTia.Services.RestServiceAppPelrira;
+using static TorreTia.Services.RestServiceAppPelrira;
 using TorreTia.Views;
 using Microsoft.Maui.ApplicationModel;
 
@@ -53,6 +53,16 @@ namespace TorreTia
         private async void InstagramClicked(object sender, EventArgs e)
         {
             await Shell.Current.GoToAsync("//Instagram");
+        }
+
+        private async void TwitterClicked(object sender, EventArgs e)
+        {
+            await Shell.Current.GoToAsync("//Twitter");
+        }
+
+        private async void YoutubeClicked(object sender, EventArgs e)
+        {
+            await Shell.Current.GoToAsync("//Youtube");
         }
 
         /// <summary>
@@ -391,7 +401,7 @@ namespace TorreTia
 
                 await Launcher.OpenAsync("https://www.instagram.com/cidadeexemplo/");
             }
-            else if (args.Target.Location.OriginalString == "//Twitter ")
+            else if (args.Target.Location.OriginalString == "//Twitter")
             {
                 args.Cancel();
 
@@ -405,7 +415,7 @@ namespace TorreTia
                 await Launcher.OpenAsync("https://twitter.com/cidadeexemplo");
                 Ocupado = false;
             }
-            else if (args.Target.Location.OriginalString == "//Youtube ")
+            else if (args.Target.Location.OriginalString == "//Youtube")
             {
                 args.Cancel();
 

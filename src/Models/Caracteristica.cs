@@ -28,7 +28,7 @@ public class Caracteristica
                     using (var svgImg = new SKSvg())
                     {
 
-                        if (svgImg.Load(imageStream) is not null)
+                        if (Carregar(svgImg, imageStream) is not null)
                         {
 
                             MemoryStream skStreamImage = new();
@@ -56,6 +56,21 @@ public class Caracteristica
 
                 }
             }
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// Svg.Skia throws on markup that is not well-formed XML; that counts as unloadable too.
+    /// </summary>
+    static SKPicture? Carregar(SKSvg svgImg, Stream imageStream)
+    {
+        try
+        {
+            return svgImg.Load(imageStream);
+        }
+        catch (System.Xml.XmlException)
+        {
             return null;
         }
     }

@@ -11,7 +11,7 @@ class RestServiceAppPelrira
     /// </summary>
     public static readonly IAppPelrira Service = RestService.For<IAppPelrira>(new HttpClient
     {
-        BaseAddress = new Uri("https://portal.example/api/v1"),
+        BaseAddress = new Uri(Environment.GetEnvironmentVariable("APPPELRIRA_API_URL") ?? "https://portal.example/api/v1"),
         Timeout = TimeSpan.FromSeconds(10),
     });
 }

@@ -11,7 +11,7 @@ class RestServiceTorreTia
     /// </summary>
     public static readonly ITorreTia Service = RestService.For<ITorreTia>(new HttpClient
     {
-        BaseAddress = new Uri("https://guide.example/api/1.0"),
+        BaseAddress = new Uri(Environment.GetEnvironmentVariable("TORRETIA_API_URL") ?? "https://guide.example/api/1.0"),
         Timeout = TimeSpan.FromSeconds(10),
     });
 }

@@ -6,7 +6,7 @@ namespace Refit.Implementation
     [global::TorreTiaRefitInternalGenerated.Preserve]
     [global::System.Reflection.Obfuscation(Exclude=true)]
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    internal static class Generated
+    internal static class GeneratedTorreTia
     {
         /// <summary>
         /// As a module initializer this empty method runs when the assembly loads. The
@@ -14,7 +14,7 @@ namespace Refit.Implementation
         /// in a trimmed Android build, so the body needs no code.
         /// </summary>
         [global::System.Runtime.CompilerServices.ModuleInitializer]
-        [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.All, typeof(global::Refit.Implementation.Generated))]
+        [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.All, typeof(global::Refit.Implementation.GeneratedTorreTia))]
         [global::System.Diagnostics.DebuggerNonUserCode]
         [global::TorreTiaRefitInternalGenerated.Preserve]
         [global::System.Reflection.Obfuscation(Exclude=true)]
