@@ -17,6 +17,8 @@ public sealed class Aparelho
 {
     readonly MainLooper looper = PlatformServices.Looper;
     readonly List<Action> toques = new();
+    readonly List<Page> passagem = new();
+    Page mostrada;
     Window janela;
     View rodape;
 
@@ -57,7 +59,17 @@ public sealed class Aparelho
 
     // Queued, as a renderer's layout pass is, so that the shell is in the window first.
     void CriarConteudo(Shell shell) => looper.Dispatch(() =>
-        (shell.CurrentItem?.CurrentItem?.CurrentItem as IShellContentController)?.GetOrCreateContent());
+    {
+        if (shell.CurrentItem?.CurrentItem?.CurrentItem is IShellContentController { Page: null } conteudo)
+            passagem.Add(conteudo.GetOrCreateContent());
+    });
+
+    string Rascunho(Page pagina)
+    {
+        var tela = new StringBuilder($"== {pagina.GetType().Name}: {pagina.Title}{Environment.NewLine}");
+        Percorrer(pagina, tela, 1, false);
+        return tela.AppendLine().ToString();
+    }
 
     public Shell Shell => janela.Page as Shell;
 
@@ -98,16 +110,21 @@ public sealed class Aparelho
         var limite = DateTime.UtcNow.AddMilliseconds(milissegundos);
         string anterior = null;
         var iguais = 0;
-        while (DateTime.UtcNow < limite)
+        while (DateTime.UtcNow < limite && iguais < 3)
         {
             Thread.Sleep(100);
             var (tela, calmo) = Na(() => (Desenhar(), Calmo()));
             iguais = calmo && tela == anterior ? iguais + 1 : 0;
-            if (iguais == 3)
-                return tela;
             anterior = tela;
         }
-        return Na(Desenhar);
+        // Pages shown on the way, such as the loading page, come first, as they were on screen.
+        return Na(() =>
+        {
+            var caminho = string.Concat(passagem.Where(p => p != mostrada && p != Pagina).Distinct().Select(Rascunho));
+            passagem.Clear();
+            mostrada = Pagina;
+            return caminho + Desenhar();
+        });
     }
 
     bool Calmo() =>
@@ -180,6 +197,9 @@ public sealed class Aparelho
                 return;
             case Button botao:
                 Tocavel(tela, nivel, $"({Glifo(botao.Text)})", ((IButtonController)botao).SendClicked, ativo);
+                return;
+            case SkiaSharp.Views.Maui.Controls.SKCanvasView:
+                tela.AppendLine($"{recuo}(canvas)");
                 return;
             case Image imagem:
                 tela.AppendLine($"{recuo}image: {Fonte(imagem.Source)}");

@@ -1,5 +1,7 @@
 using Microsoft.Maui;
 using RGPopup.Maui.Services;
+using SkiaSharp;
+using SkiaSharp.Views.Maui.Controls;
 using TorreTia.Controls;
 using TorreTia.Models;
 using TorreTia.ViewModels;
@@ -17,7 +19,7 @@ public class TarefasTests(Telefone telefone)
     public async Task Inicio_usa_a_api_depois_o_cache_e_por_fim_os_marcadores()
     {
         Assert.StartsWith("== AvisoPage", telefone.PrimeiraTela);
-        Assert.StartsWith("== MainPage", telefone.TelaInicial);
+        Assert.Matches(@"^== CarregandoPage: \n    \(canvas\)\n\n== MainPage", telefone.TelaInicial);
         Assert.Contains("banner-3-l.jpg", telefone.TelaInicial);
         Assert.DoesNotContain("banner-4-l.jpg", telefone.TelaInicial);
         Assert.Contains("Feira do Livro", telefone.TelaInicial);
@@ -57,6 +59,23 @@ public class TarefasTests(Telefone telefone)
             return 0;
         });
         Assert.True(SpinWait.SpinUntil(() => Configuracoes.Destinos != null, 10000));
+    }
+
+    [Fact]
+    public void Carregador_desenha_o_arco_na_cor_da_tinta()
+    {
+        var vermelhos = 0;
+        telefone.Aparelho.Na(() =>
+        {
+            var carregador = new LoaderView { WidthRequest = 70, HeightRequest = 70, TintColor = Colors.Red };
+            ((SKCanvasView)carregador.Content).PaintSurface += (s, e) =>
+            {
+                using var bitmap = SKBitmap.FromImage(e.Surface.Snapshot());
+                Interlocked.Add(ref vermelhos, bitmap.Pixels.Count(p => p == SKColors.Red));
+            };
+            return carregador;
+        });
+        Assert.True(SpinWait.SpinUntil(() => Volatile.Read(ref vermelhos) > 0, 2000));
     }
 
     [Fact]
