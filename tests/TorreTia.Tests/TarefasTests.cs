@@ -30,8 +30,7 @@ public class TarefasTests(Telefone telefone)
         foreach (var arquivo in new[] { "configuracao.json", "banners.json", "eventos.json", "destinos.json" })
             Assert.True(File.Exists(Path.Combine(telefone.Dados, "data", arquivo)), arquivo);
 
-        await telefone.DesligarApi();
-        try
+        await telefone.SemApi(() =>
         {
             Carregar();
             Assert.Equal(3, Configuracoes.Banners.Count);
@@ -43,11 +42,7 @@ public class TarefasTests(Telefone telefone)
             Assert.Equal("sem_imagem.png", Assert.Single(Configuracoes.Banners).Image_L);
             Assert.Equal("sem_imagem.png", Assert.Single(Configuracoes.Eventos).Capa);
             Assert.Equal("sem_imagem.png", Assert.Single(Configuracoes.Destinos).Capa);
-        }
-        finally
-        {
-            await telefone.LigarApi();
-        }
+        });
     }
 
     void Carregar()
@@ -113,15 +108,7 @@ public class TarefasTests(Telefone telefone)
         // A "(" at index 0 keeps the whole name.
         Assert.Contains("(Sem nome) Quiosque", telefone.Menu("Restaurantes"));
 
-        await telefone.DesligarApi();
-        try
-        {
-            Assert.Contains("Nenhum conteúdo para ser exibido no momento", telefone.Menu("Pousadas"));
-        }
-        finally
-        {
-            await telefone.LigarApi();
-        }
+        await telefone.SemApi(() => Assert.Contains("Nenhum conteúdo para ser exibido no momento", telefone.Menu("Pousadas")));
     }
 
     [Fact]
@@ -158,15 +145,7 @@ public class TarefasTests(Telefone telefone)
         Assert.Contains("A cidade nasceu ao redor da torre, em 1890.", tela);
 
         telefone.Raiz();
-        await telefone.DesligarApi();
-        try
-        {
-            Assert.Contains("Nenhum conteúdo para ser exibido no momento", telefone.Menu("Sobre a Cidade"));
-        }
-        finally
-        {
-            await telefone.LigarApi();
-        }
+        await telefone.SemApi(() => Assert.Contains("Nenhum conteúdo para ser exibido no momento", telefone.Menu("Sobre a Cidade")));
     }
 
     [Fact]

@@ -52,6 +52,20 @@ public sealed class Telefone : IAsyncLifetime
         await api.DisposeAsync();
     }
 
+    /// <summary>Runs the action with the API stopped, then starts it again.</summary>
+    public async Task SemApi(Action acao)
+    {
+        await DesligarApi();
+        try
+        {
+            acao();
+        }
+        finally
+        {
+            await LigarApi();
+        }
+    }
+
     public AppShell Shell => (AppShell)Aparelho.Shell;
 
     /// <summary>Taps the numbered element whose line holds the text, as a finger would, and gives back the settled screen.</summary>
