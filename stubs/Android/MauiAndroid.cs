@@ -57,13 +57,13 @@ namespace Microsoft.Maui
         }
     }
 
-    /// <summary>Installs the phone's services into MAUI, in one place.</summary>
     /// <summary>A window handler with no native view: there is no screen behind it.</summary>
     sealed class WindowHost() : Microsoft.Maui.Handlers.ElementHandler<IWindow, object>(new PropertyMapper<IWindow, WindowHost>())
     {
         protected override object CreatePlatformElement() => new();
     }
 
+    /// <summary>Installs the phone's services into MAUI, in one place.</summary>
     public static class PlatformServices
     {
         public static readonly MainLooper Looper = new();
@@ -141,7 +141,6 @@ namespace Microsoft.Maui
     {
         readonly BlockingCollection<Action> fila = new();
         readonly Thread thread;
-        int ocupado;
 
         public MainLooper()
         {
@@ -154,15 +153,10 @@ namespace Microsoft.Maui
             SynchronizationContext.SetSynchronizationContext(new LooperContext(this));
             foreach (var acao in fila.GetConsumingEnumerable())
             {
-                Interlocked.Increment(ref ocupado);
                 try { acao(); }
                 catch (Exception e) { Console.WriteLine($"[android] unhandled exception on the main thread: {e}"); }
-                finally { Interlocked.Decrement(ref ocupado); }
             }
         }
-
-        /// <summary>True when nothing is queued or running on the main thread.</summary>
-        public bool Idle => fila.Count == 0 && Volatile.Read(ref ocupado) == 0;
 
         /// <summary>Runs the action on the main thread and waits for it.</summary>
         public void Run(Action acao)

@@ -1,7 +1,6 @@
 // Stand-in for the phone's screen: it starts the app as Android does, makes the Shell's current
 // content appear as the Shell renderer does, and shows each screen as text, numbering what a
 // finger can tap. Nothing here is the app's own logic.
-using System.Collections;
 using System.Text;
 using System.Text.RegularExpressions;
 using Android.Runtime;
@@ -66,7 +65,7 @@ public sealed class Aparelho
 
     string Rascunho(Page pagina)
     {
-        var tela = new StringBuilder($"== {pagina.GetType().Name}: {pagina.Title}{Environment.NewLine}");
+        var tela = new StringBuilder(Cabecalho(pagina));
         Percorrer(pagina, tela, 1, false);
         return tela.AppendLine().ToString();
     }
@@ -139,8 +138,7 @@ public sealed class Aparelho
         var tela = new StringBuilder();
         var popups = PopupNavigation.Instance.PopupStack;
         var pagina = Pagina;
-        var titulo = pagina?.Title is { Length: > 0 } t ? t : pagina?.BindingContext?.GetType().GetProperty("Title")?.GetValue(pagina.BindingContext);
-        tela.AppendLine($"== {pagina?.GetType().Name}: {titulo}");
+        tela.Append(Cabecalho(pagina));
 
         if (Shell is Shell shell && shell.FlyoutIsPresented)
         {
@@ -160,6 +158,13 @@ public sealed class Aparelho
             Percorrer(popup, tela, 1, popup == popups[^1]);
         }
         return tela.ToString();
+    }
+
+    // The page's type and title; a page whose title is bound shows its view model's.
+    static string Cabecalho(Page pagina)
+    {
+        var titulo = pagina?.Title is { Length: > 0 } t ? t : pagina?.BindingContext?.GetType().GetProperty("Title")?.GetValue(pagina.BindingContext);
+        return $"== {pagina?.GetType().Name}: {titulo}{Environment.NewLine}";
     }
 
     static View CriarRodape(Shell shell)
