@@ -82,7 +82,7 @@ public sealed class Aparelho
         return resultado;
     }
 
-    public void Menu() => looper.Run(() => Shell.FlyoutIsPresented = true);
+    public void Menu() => looper.Run(() => Shell?.FlyoutIsPresented = true);
 
     public void Tocar(int numero) => looper.Run(() => toques.ElementAtOrDefault(numero - 1)?.Invoke());
 
