@@ -70,10 +70,19 @@ public partial class LoaderView : ContentView
 
         stopwatch.Start();
 
-        // About 60 ticks per second; returning true keeps the timer running for as long as the
-        // view exists.
-        Dispatcher.StartTimer(TimeSpan.FromMilliseconds(16), OnTimerClik);
+        // About 60 ticks per second, from each time the view is loaded until it is unloaded; a view
+        // loaded again before the next tick keeps the timer it has.
+        Loaded += (s, e) =>
+        {
+            if (!girando)
+            {
+                girando = true;
+                Dispatcher.StartTimer(TimeSpan.FromMilliseconds(16), OnTimerClik);
+            }
+        };
     }
+
+    bool girando;
 
     public bool OnTimerClik()
     {
@@ -82,7 +91,8 @@ public partial class LoaderView : ContentView
         OvalStartAngle += 5;
         canvas.InvalidateSurface();
 
-        return true;
+        girando = IsLoaded;
+        return girando;
     }
 
     public void OnCanvasViewPaintSurface(object sender, SKPaintSurfaceEventArgs args)

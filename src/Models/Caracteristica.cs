@@ -46,10 +46,10 @@ public class Caracteristica
                                     SKColorSpace.CreateRgb(SKColorSpaceTransferFn.Srgb, SKColorSpaceXyz.Srgb));
                             skStreamImage.Seek(0, SeekOrigin.Begin);
 
-                            // The bytes are copied into a new stream so the image is not tied to
-                            // the render stream.
-                            MemoryStream imageStream2 = new MemoryStream(skStreamImage.ToArray());
-                            return ImageSource.FromStream(() => imageStream2);
+                            // The bytes are copied out of the render stream, and each load of the
+                            // image reads them through a new stream.
+                            byte[] imagem = skStreamImage.ToArray();
+                            return ImageSource.FromStream(() => new MemoryStream(imagem));
 
                         }
                     }

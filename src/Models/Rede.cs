@@ -20,6 +20,10 @@ public class Rede
     {
         get
         {
+            if (Icone == null)
+            {
+                return "?";
+            }
             // fa-facebook
             if(Icone!.Contains("fa-facebook") && !Icone!.Contains("fa-facebook-square"))
             {
@@ -70,7 +74,7 @@ public class Rede
             {
                 return "\ue61a";
             }
-            // A class matching none of the names shows a question mark instead of a glyph.
+            // No class, or one matching none of the names, shows a question mark instead of a glyph.
             return "?";
 
         }

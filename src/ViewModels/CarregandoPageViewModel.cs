@@ -53,9 +53,8 @@ public class CarregandoPageViewModel : BaseViewModel
 
         try
         {
-            // Blocks on .Result instead of awaiting; any failure surfaces here and is caught
-            // below, including a null Configuracao.
-            var conf = RestServiceTorreTia.Service.Configuracoes("YOUR_API_KEY").Result;
+            // Any failure surfaces here and is caught below, including a null Configuracao.
+            var conf = await RestServiceTorreTia.Service.Configuracoes("YOUR_API_KEY");
             Configuracoes.ExibirBanners = conf.Configuracao.ExibirBanners;
             Configuracoes.UrlFeiraArtesanato = conf.Configuracao.UrlFeiraArtesanato;
             Configuracoes.UrlRoteirosTuristicos = conf.Configuracao.UrlRoteirosTuristicos;

@@ -43,13 +43,13 @@ public class DetalhePageViewModel : BaseViewModel
         // muda o display da props PosicaoImagens de x em x
         Application.Current.Dispatcher.StartTimer(TimeSpan.FromSeconds(4), () =>
         {
-            // Advances and wraps the image index, e.g. with 3 images it goes 0, 1, 2, 0; returning
-            // true keeps the timer running.
+            // Advances and wraps the image index, e.g. with 3 images it goes 0, 1, 2, 0; the timer
+            // stops once this page has left the navigation stack.
             if (Dados != null && Dados.Images != null && Dados.Images.Count > 0)
             {
                 PosicaoImagens = (PosicaoImagens + 1) % Dados.Images.Count;
             }
-            return true;
+            return Application.Current.MainPage.Navigation.NavigationStack.Any(p => p?.BindingContext == this);
         });
 
         Voltar = new Command(

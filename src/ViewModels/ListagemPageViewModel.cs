@@ -52,9 +52,13 @@ public class ListagemPageViewModel : BaseViewModel
                 if (detailMethod != null)
                 {
                     // Ocupado is set before the push and cleared by the detail page after it
-                    // loads.
+                    // loads; a tap while it is set opens nothing.
                     Application.Current.Dispatcher.DispatchAsync(async () =>
                     {
+                        if ((Shell.Current as AppShell).Ocupado)
+                        {
+                            return;
+                        }
                         (Shell.Current as AppShell).Ocupado = true;
                         // navega para pagina designada pelo usuario
                         await Application.Current.MainPage.Navigation.PushAsync(

@@ -47,6 +47,7 @@ namespace RGPopup.Maui.Services
                     throw new InvalidOperationException("The page has been pushed already.");
                 pilha.Add(page);
             }
+            NaJanela(page, true);
             return Task.CompletedTask;
         }
 
@@ -57,7 +58,12 @@ namespace RGPopup.Maui.Services
                 if (!pilha.Remove(page))
                     throw new InvalidOperationException("The page has not been pushed yet or has been removed already.");
             }
+            NaJanela(page, false);
             return Task.CompletedTask;
         }
+
+        /// <summary>A popup shown is on the app's window, so its views are loaded; on the main thread.</summary>
+        static void NaJanela(PopupPage page, bool mostrada) =>
+            page.Dispatcher.Dispatch(() => page.Parent = mostrada ? Application.Current?.Windows.FirstOrDefault() as Element : null);
     }
 }

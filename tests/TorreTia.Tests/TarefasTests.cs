@@ -1,6 +1,10 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
 using Microsoft.Maui;
 using RGPopup.Maui.Services;
 using SkiaSharp;
+using SkiaSharp.Views.Maui;
 using SkiaSharp.Views.Maui.Controls;
 using TorreTia.Controls;
 using TorreTia.Models;
@@ -32,7 +36,16 @@ public class TarefasTests(Telefone telefone)
 
         await telefone.SemApi(() =>
         {
-            Carregar();
+            // A service that takes the request and does not answer leaves the screen free.
+            var mudo = new TcpListener(IPAddress.Loopback, new Uri(telefone.Url).Port);
+            mudo.Start();
+            var relogio = Stopwatch.StartNew();
+            Carregar(() =>
+            {
+                var tempo = relogio.Elapsed;
+                mudo.Stop();
+                Assert.True(tempo < TimeSpan.FromSeconds(5), tempo.ToString());
+            });
             Assert.Equal(3, Configuracoes.Banners.Count);
             Assert.Equal("Feira do Livro", Configuracoes.Eventos[0].Nome);
             Assert.True(Configuracoes.ExibirBanners);
@@ -45,7 +58,7 @@ public class TarefasTests(Telefone telefone)
         });
     }
 
-    void Carregar()
+    void Carregar(Action enquantoCarrega = null)
     {
         Configuracoes.Destinos = null;
         telefone.Aparelho.Na(() =>
@@ -53,24 +66,39 @@ public class TarefasTests(Telefone telefone)
             new CarregandoPageViewModel().Appearing.Execute(null);
             return 0;
         });
+        enquantoCarrega?.Invoke();
         Assert.True(SpinWait.SpinUntil(() => Configuracoes.Destinos != null, 10000));
     }
 
     [Fact]
-    public void Carregador_desenha_o_arco_na_cor_da_tinta()
+    public void Carregador_desenha_o_arco_na_cor_da_tinta_so_enquanto_aparece()
     {
-        var vermelhos = 0;
+        telefone.Raiz();
+        var tinta = Color.FromArgb("#17706E").ToSKColor();
+        int pinturas = 0, naTinta = 0;
         telefone.Aparelho.Na(() =>
         {
-            var carregador = new LoaderView { WidthRequest = 70, HeightRequest = 70, TintColor = Colors.Red };
-            ((SKCanvasView)carregador.Content).PaintSurface += (s, e) =>
+            _ = LoadingView.Show();
+            var popup = PopupNavigation.Instance.PopupStack.OfType<LoadingView>().Single();
+            ((SKCanvasView)((LoaderView)((StackLayout)popup.Content).Children[0]).Content).PaintSurface += (s, e) =>
             {
                 using var bitmap = SKBitmap.FromImage(e.Surface.Snapshot());
-                Interlocked.Add(ref vermelhos, bitmap.Pixels.Count(p => p == SKColors.Red));
+                Interlocked.Increment(ref pinturas);
+                Interlocked.Add(ref naTinta, bitmap.Pixels.Count(p => p == tinta));
             };
-            return carregador;
+            return 0;
         });
-        Assert.True(SpinWait.SpinUntil(() => Volatile.Read(ref vermelhos) > 0, 2000));
+        Assert.True(SpinWait.SpinUntil(() => Volatile.Read(ref naTinta) > 0, 2000));
+
+        telefone.Aparelho.Na(LoadingView.Hide);
+        Thread.Sleep(200);
+        var parado = Volatile.Read(ref pinturas);
+        Thread.Sleep(300);
+        Assert.Equal(parado, Volatile.Read(ref pinturas));
+
+        telefone.Aparelho.Na(() => LoadingView.Show());
+        Assert.True(SpinWait.SpinUntil(() => Volatile.Read(ref pinturas) > parado, 2000));
+        telefone.Aparelho.Na(LoadingView.Hide);
     }
 
     [Fact]
@@ -131,6 +159,10 @@ public class TarefasTests(Telefone telefone)
         Assert.DoesNotContain("popup", telefone.Tocar("(OK)"));
 
         telefone.Tocar("&#xf060;");
+        // Off the stack, the page's timer stops after at most one more turn.
+        Thread.Sleep(4500);
+        var posicao = modelo.PosicaoImagens;
+        Assert.False(SpinWait.SpinUntil(() => modelo.PosicaoImagens != posicao, 4500));
         var outro = telefone.Tocar("Bistrô da Praça");
         Assert.Contains("Rua Principal, 42", outro);
         Assert.Empty(telefone.Abertos(() => Assert.Contains(Indisponivel, telefone.Tocar("(Site)"))));
