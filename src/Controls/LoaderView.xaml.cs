@@ -58,6 +58,7 @@ public partial class LoaderView : ContentView
     };
 
     SKCanvasView canvas;
+    bool girando;
 
     public LoaderView()
     {
@@ -81,8 +82,6 @@ public partial class LoaderView : ContentView
             }
         };
     }
-
-    bool girando;
 
     public bool OnTimerClik()
     {
