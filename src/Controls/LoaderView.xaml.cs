@@ -9,7 +9,7 @@ namespace TorreTia.Controls;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class LoaderView : ContentView
 {
-    public static readonly BindableProperty TintColorProperty = BindableProperty.Create("TintColor", typeof(Color), typeof(LoaderView), Color.FromInt(0), BindingMode.TwoWay, propertyChanged: (bindableObject, oldValue, newValbue) => OnTintColorChanged(bindableObject, oldValue, newValbue));
+    public static readonly BindableProperty TintColorProperty = BindableProperty.Create("TintColor", typeof(Color), typeof(LoaderView), Color.FromInt(0), BindingMode.TwoWay, propertyChanged: (bindableObject, oldValue, newValue) => OnTintColorChanged(bindableObject, oldValue, newValue));
 
     public Color TintColor {
         get => (Color)GetValue(TintColorProperty);
@@ -22,12 +22,12 @@ public partial class LoaderView : ContentView
         {
             // Only the paint changes here; the new colour shows on the next timer tick, which
             // redraws the surface.
-            self.secondArcPaint.Color = ((Color)newValue).ToSKColor();
+            self.arcPaint.Color = ((Color)newValue).ToSKColor();
         }
     }
 
     public static readonly BindableProperty StrokeWidthProperty = BindableProperty.Create("StrokeWidth", typeof(int), typeof(int), 20, BindingMode.TwoWay, 
-        propertyChanged: (bindableObject, oldValue, newValbue) => OnStrokeWidthChanged(bindableObject, oldValue, newValbue));
+        propertyChanged: (bindableObject, oldValue, newValue) => OnStrokeWidthChanged(bindableObject, oldValue, newValue));
 
     public int StrokeWidth
     {
@@ -41,14 +41,14 @@ public partial class LoaderView : ContentView
         {
             // The int becomes the paint's stroke width in canvas pixels; thick strokes on a small
             // view can reach past the inset arc rectangle.
-            self.secondArcPaint.StrokeWidth = (int)newValue;
+            self.arcPaint.StrokeWidth = (int)newValue;
         }
     }
 
     Stopwatch stopwatch = new Stopwatch();
     float OvalStartAngle = 90f;
     float OvalSweepAngle = 270f;
-    SKPaint secondArcPaint = new SKPaint
+    SKPaint arcPaint = new SKPaint
     {
         Style = SKPaintStyle.Stroke,
         Color = SKColor.FromHsl(178, 70, 31, 255),
@@ -78,12 +78,12 @@ public partial class LoaderView : ContentView
             if (!girando)
             {
                 girando = true;
-                Dispatcher.StartTimer(TimeSpan.FromMilliseconds(16), OnTimerClik);
+                Dispatcher.StartTimer(TimeSpan.FromMilliseconds(16), OnTimerTick);
             }
         };
     }
 
-    public bool OnTimerClik()
+    public bool OnTimerTick()
     {
         // Five degrees per 16 ms is roughly 300 degrees per second; the angle grows without
         // wrapping, and the arc methods treat it modulo 360.
@@ -108,7 +108,7 @@ public partial class LoaderView : ContentView
         using (SKPath path = new SKPath())
         {
             path.AddArc(rect, OvalStartAngle, OvalSweepAngle);
-            surface.DrawPath(path, secondArcPaint);
+            surface.DrawPath(path, arcPaint);
         }
     }
 }
