@@ -25,52 +25,52 @@ public class Rede
                 return "?";
             }
             // fa-facebook
-            if(Icone!.Contains("fa-facebook") && !Icone!.Contains("fa-facebook-square"))
+            if(Icone.Contains("fa-facebook") && !Icone.Contains("fa-facebook-square"))
             {
                 return "\uf09a";
             }
             // fa-facebook-square
-            if(Icone!.Contains("fa-facebook-square"))
+            if(Icone.Contains("fa-facebook-square"))
             {
                 return "\uf082";
             }
             // fa-instagram
-            if(Icone!.Contains("fa-instagram"))
+            if(Icone.Contains("fa-instagram"))
             {
                 return "\uf16d";
             }
             // fa-square-instagram
-            if(Icone!.Contains("fa-square-instagram"))
+            if(Icone.Contains("fa-square-instagram"))
             {
                 return "\ue055";
             }
             // fa-twitter
-            if(Icone!.Contains("fa-twitter"))
+            if(Icone.Contains("fa-twitter"))
             {
                 return "\uf099";
             }
             // fa-square-twitter
-            if(Icone!.Contains("fa-square-twitter"))
+            if(Icone.Contains("fa-square-twitter"))
             {
                 return "\uf081";
             }
             // fa-youtube
-            if(Icone!.Contains("fa-youtube"))
+            if(Icone.Contains("fa-youtube"))
             {
                 return "\uf167";
             }
             // fa-square-youtube
-            if(Icone!.Contains("fa-square-youtube"))
+            if(Icone.Contains("fa-square-youtube"))
             {
                 return "\uf431";
             }
             // fa-x-twitter
-            if(Icone!.Contains("fa-x-twitter"))
+            if(Icone.Contains("fa-x-twitter"))
             {
                 return "\ue61b";
             }
             // fa-square-x-twitte
-            if(Icone!.Contains("fa-square-x-twitte"))
+            if(Icone.Contains("fa-square-x-twitte"))
             {
                 return "\ue61a";
             }
