@@ -22,8 +22,8 @@ public class ListagemPageViewModel : BaseViewModel
     public ICommand AbrirDetalhes { get; protected set; }
     public bool Carregando { get => carregando; set => SetProperty(ref carregando, value); }
 
-    private bool exibirlista;
-    public bool ExibirLista { get => exibirlista; set => SetProperty(ref exibirlista, value); }
+    private bool exibirLista;
+    public bool ExibirLista { get => exibirLista; set => SetProperty(ref exibirLista, value); }
 
     private bool semConteudo;
     public bool SemConteudo { get => semConteudo; set => SetProperty(ref semConteudo, value); }
