@@ -138,10 +138,6 @@ public class DetalhePageViewModel : BaseViewModel
                     // Shown instead of opening the browser whenever the check failed.
                     await DialogView.Open("Infelizmente, este conteúdo não está disponível no momento.", false);
                 }
-
-                Application.Current.Dispatcher.DispatchDelayed(TimeSpan.FromMilliseconds(50), () =>
-                {
-                });
             }
         );
     }
