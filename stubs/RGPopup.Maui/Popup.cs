@@ -20,6 +20,8 @@ namespace RGPopup.Maui.Pages
             get => (bool)GetValue(CloseWhenBackgroundIsClickedProperty);
             set => SetValue(CloseWhenBackgroundIsClickedProperty, value);
         }
+
+        protected override bool OnBackButtonPressed() => false;
     }
 }
 
